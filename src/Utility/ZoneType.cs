@@ -1,0 +1,7 @@
+namespace ObbeTec.Utility
+{
+    public enum ZoneType
+    {
+        Grid
+    }
+}
