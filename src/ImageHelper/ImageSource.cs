@@ -33,7 +33,7 @@ namespace ObbeTec.ImageHelper
         public ICogImage Open()
         {
             OpenFileDialog mOpenFileDialog = new OpenFileDialog();
-            mOpenFileDialog.Filter = "Image File|*.BMP;*.Jepg;*.PNG|Image Database|*.idb;*cdb|All File|*.*";
+            mOpenFileDialog.Filter = "Image File|*.BMP;*.Jpeg;*.PNG|Image Database|*.idb;*cdb|All File|*.*";
             if (mOpenFileDialog.ShowDialog() == DialogResult.OK)
             {
                 return Open(mOpenFileDialog.FileName);
