@@ -23,6 +23,7 @@ namespace Example
         {
             ImageSource source = new ImageSource();
             ICogImage image = args[1] == "-" ? source.Open() : source.Open(args[1]);
+            Action report = () => Console.WriteLine("{0} {1}: {2}", args[0], args[2], File.Exists(args[2]) ? "written" : "nothing saved");
             if (image == null)
             {
                 Console.WriteLine("图片打开失败: " + args[1]);
@@ -34,7 +35,7 @@ namespace Example
                     ImageSaveHelper.Instance.Quality = int.Parse(args[3]);
                 }
                 ImageSaveHelper.Instance.SaveImage(image, args[2]);
-                Console.WriteLine("save {0}: {1}", args[2], File.Exists(args[2]) ? "written" : "nothing saved");
+                report();
             }
             else if (args[0] == "display" && image != null)
             {
@@ -51,7 +52,7 @@ namespace Example
                     }).Start();
                 };
                 Application.Run(form);
-                Console.WriteLine("display {0}: {1}", args[2], File.Exists(args[2]) ? "written" : "nothing saved");
+                report();
             }
             else if (args[0] == "zone")
             {
@@ -87,7 +88,7 @@ namespace Example
                 FormToolBlockEditer form = new FormToolBlockEditer(block, args[2]);
                 form.InputImage = image;
                 Application.Run(form);
-                Console.WriteLine("block {0}: {1}", args[2], File.Exists(args[2]) ? "written" : "nothing saved");
+                report();
             }
         }
     }
