@@ -2,7 +2,8 @@
  * Hosts a VisionPro tool block editor over a block handed in by the caller, and writes that block
  * back to the file path it came with. The two-argument constructor binds the block to the editor
  * and titles the window with the path. Both buttons serialize the block to that path, try once
- * more if that fails, then close the form. Closing the form also disposes it.
+ * more if that fails, then close the form; a second failure is shown and the form stays open.
+ * Closing the form also disposes it.
  */
 using System;
 using Cognex.VisionPro;
@@ -45,8 +46,7 @@ namespace ObbeTec
         }
         private void btnSave_Click(object sender, EventArgs e)
         {
-            // A failed save is tried once more. A second failure is ignored, and the form still
-            // closes.
+            // A failed save is tried once more. A second failure is shown, and the form stays open.
             try
             {
                 CogSerializer.SaveObjectToFile(m_ToolBlock, m_ToolBlockFullName);
@@ -59,6 +59,8 @@ namespace ObbeTec
                 }
                 catch (Exception)
                 {
+                    MessageBox.Show("保存失败！", "提示");
+                    return;
                 }
             }
             this.Close();
@@ -81,6 +83,8 @@ namespace ObbeTec
                 }
                 catch (Exception)
                 {
+                    MessageBox.Show("保存失败！", "提示");
+                    return;
                 }
             }
             this.Close();

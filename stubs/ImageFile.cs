@@ -1,6 +1,7 @@
 /*
  * Stand-in for the Cognex VisionPro SDK, which can't be had here: image files.
  * Files are read and written through System.Drawing, in the format that the extension names.
+ * An opened file stays open until Close or the next Open; what Append writes may not be on disk before.
  */
 using System;
 using System.IO;
@@ -25,18 +26,21 @@ namespace Cognex.VisionPro.ImageFile
     public class CogImageFile
     {
         private string mPath;
+        private FileStream mStream;
         private List<ICogImage> mImages = new List<ICogImage>();
         public object Provider { get; private set; }
 
         public void Open(string path, CogImageFileModeConstants mode)
         {
+            Close();
             mImages.Clear();
             mPath = path;
             string ext = Path.GetExtension(path).ToLower();
             Provider = (ext == ".jpg" || ext == ".jpeg") ? new CogImageFileJPEG() : null;
             if (mode == CogImageFileModeConstants.Read)
             {
-                using (Image image = Image.FromFile(path))
+                mStream = File.OpenRead(path);
+                using (Image image = Image.FromStream(mStream))
                 {
                     mImages.Add(new CogImage24PlanarColor(new Bitmap(image)));
                 }
@@ -48,18 +52,35 @@ namespace Cognex.VisionPro.ImageFile
         }
         public void Append(ICogImage image)
         {
+            string ext = Path.GetExtension(mPath).ToLower();
+            ImageFormat format = ext == ".bmp" ? ImageFormat.Bmp : ext == ".png" ? ImageFormat.Png : null;
             CogImageFileJPEG jpeg = Provider as CogImageFileJPEG;
+            if (jpeg == null && format == null)
+            {
+                throw new NotSupportedException(mPath);
+            }
+            if (mStream == null)
+            {
+                mStream = new FileStream(mPath, FileMode.Create, FileAccess.ReadWrite, FileShare.None);
+            }
             if (jpeg != null)
             {
                 ImageCodecInfo codec = ImageCodecInfo.GetImageEncoders().First(c => c.FormatID == ImageFormat.Jpeg.Guid);
                 EncoderParameters parameters = new EncoderParameters(1);
                 parameters.Param[0] = new EncoderParameter(Encoder.Quality, (long)jpeg.Quality);
-                image.Bitmap.Save(mPath, codec, parameters);
+                image.Bitmap.Save(mStream, codec, parameters);
             }
             else
             {
-                string ext = Path.GetExtension(mPath).ToLower();
-                image.Bitmap.Save(mPath, ext == ".bmp" ? ImageFormat.Bmp : ext == ".png" ? ImageFormat.Png : throw new NotSupportedException(mPath));
+                image.Bitmap.Save(mStream, format);
+            }
+        }
+        public void Close()
+        {
+            if (mStream != null)
+            {
+                mStream.Dispose();
+                mStream = null;
             }
         }
     }

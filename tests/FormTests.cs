@@ -40,9 +40,16 @@ namespace ObbeTec.Tests
             string missing = Path.Combine(TestFiles.NewPath("missing"), "block.vpp");
             FormToolBlockEditer failing = new FormToolBlockEditer(new CogToolBlock(), missing);
             failing.Show();
-            ((Button)failing.Controls.Find("btnSaveAndClose", true)[0]).PerformClick();
-            Assert.True(failing.IsDisposed);
+            foreach (string button in new[] { "btnSave", "btnSaveAndClose" })
+            {
+                string warning = null;
+                TestFiles.AnswerModal(box => { warning = box.Text; box.Close(); });
+                ((Button)failing.Controls.Find(button, true)[0]).PerformClick();
+                Assert.Equal("提示", warning);
+                Assert.False(failing.IsDisposed);
+            }
             Assert.False(File.Exists(missing));
+            failing.Close();
         }
 
         static readonly Product.Zone Zone = new Product.Zone { Location_X = 10, Location_Y = 90, Width = 60, Height = 50, row = 2, col = 3, gap_X = 3, gap_Y = 2 };

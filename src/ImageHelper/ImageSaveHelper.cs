@@ -48,18 +48,25 @@ namespace ObbeTec.ImageHelper
             {
                 lock (locker)
                 {
-                    mImageFileOpertor.Open(ImageFullName, CogImageFileModeConstants.Write);
-                    // Any extension whose first letter after the dot is J counts as JPEG: ".jpeg"
-                    // gives "J" but ".bmp" gives "B". A name with no extension throws here and is
-                    // caught, so nothing is saved.
-                    bool Isjpeg = (Path.GetExtension(ImageFullName).Substring(1, 1).ToUpper() == "J");
-                    if (Isjpeg)
+                    try
                     {
-                        ((mImageFileOpertor.Provider) as CogImageFileJPEG).Quality = mQuality;
+                        mImageFileOpertor.Open(ImageFullName, CogImageFileModeConstants.Write);
+                        // Any extension whose first letter after the dot is J counts as JPEG: ".jpeg"
+                        // gives "J" but ".bmp" gives "B". A name with no extension throws here and is
+                        // caught, so nothing is saved.
+                        bool Isjpeg = (Path.GetExtension(ImageFullName).Substring(1, 1).ToUpper() == "J");
+                        if (Isjpeg)
+                        {
+                            ((mImageFileOpertor.Provider) as CogImageFileJPEG).Quality = mQuality;
+                        }
+                        mImageFileOpertor.Append(InputImage);
+                        mSaveImageTool.Operator = mImageFileOpertor;
+                        mSaveImageTool.Run();
                     }
-                    mImageFileOpertor.Append(InputImage);
-                    mSaveImageTool.Operator = mImageFileOpertor;
-                    mSaveImageTool.Run();
+                    finally
+                    {
+                        mImageFileOpertor.Close();
+                    }
                 }
             }
             catch (Exception)
@@ -80,7 +87,10 @@ namespace ObbeTec.ImageHelper
                 {
                     // Captures the display's source content as a bitmap and hands it to the image
                     // overload as a 24-bit planar color image.
-                    SaveImage(new CogImage24PlanarColor(Display.CreateContentBitmap(CogDisplayContentBitmapConstants.Source, null, 0) as Bitmap), ImageFullName);
+                    using (Bitmap mBitmap = Display.CreateContentBitmap(CogDisplayContentBitmapConstants.Source, null, 0) as Bitmap)
+                    {
+                        SaveImage(new CogImage24PlanarColor(mBitmap), ImageFullName);
+                    }
                 }
             }
             catch (Exception)

@@ -29,14 +29,20 @@ namespace ObbeTec.ImageHelper
             {
                 return null;
             }
+            finally
+            {
+                m_ImageFile.Close();
+            }
         }
         public ICogImage Open()
         {
-            OpenFileDialog mOpenFileDialog = new OpenFileDialog();
-            mOpenFileDialog.Filter = "Image File|*.BMP;*.Jpeg;*.PNG|Image Database|*.idb;*cdb|All File|*.*";
-            if (mOpenFileDialog.ShowDialog() == DialogResult.OK)
+            using (OpenFileDialog mOpenFileDialog = new OpenFileDialog())
             {
-                return Open(mOpenFileDialog.FileName);
+                mOpenFileDialog.Filter = "Image File|*.BMP;*.Jpeg;*.PNG|Image Database|*.idb;*cdb|All File|*.*";
+                if (mOpenFileDialog.ShowDialog() == DialogResult.OK)
+                {
+                    return Open(mOpenFileDialog.FileName);
+                }
             }
             // Cancelling the dialog also returns null.
             return null;
