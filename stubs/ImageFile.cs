@@ -61,7 +61,7 @@ namespace Cognex.VisionPro.ImageFile
             }
             if (mStream == null)
             {
-                mStream = new FileStream(mPath, FileMode.Create, FileAccess.ReadWrite, FileShare.None);
+                mStream = File.Create(mPath);
             }
             if (jpeg != null)
             {
