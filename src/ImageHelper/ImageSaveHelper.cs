@@ -19,10 +19,10 @@ namespace ObbeTec.ImageHelper
     {
         public static readonly ImageSaveHelper Instance = new ImageSaveHelper();
         CogImageFileTool mSaveImageTool = new CogImageFileTool();
-        CogImageFile mImageFileOpertor = null;
+        CogImageFile mImageFileOperator = null;
         private ImageSaveHelper()
         {
-            mImageFileOpertor = new CogImageFile();
+            mImageFileOperator = new CogImageFile();
             mInvalidChars = (Path.GetInvalidFileNameChars().Concat(Path.GetInvalidPathChars())).Distinct().ToArray();
         }
         object locker = new object();
@@ -50,22 +50,22 @@ namespace ObbeTec.ImageHelper
                 {
                     try
                     {
-                        mImageFileOpertor.Open(ImageFullName, CogImageFileModeConstants.Write);
+                        mImageFileOperator.Open(ImageFullName, CogImageFileModeConstants.Write);
                         // Any extension whose first letter after the dot is J counts as JPEG: ".jpeg"
                         // gives "J" but ".bmp" gives "B". A name with no extension throws here and is
                         // caught, so nothing is saved.
                         bool Isjpeg = (Path.GetExtension(ImageFullName).Substring(1, 1).ToUpper() == "J");
                         if (Isjpeg)
                         {
-                            ((mImageFileOpertor.Provider) as CogImageFileJPEG).Quality = mQuality;
+                            (mImageFileOperator.Provider as CogImageFileJPEG).Quality = mQuality;
                         }
-                        mImageFileOpertor.Append(InputImage);
-                        mSaveImageTool.Operator = mImageFileOpertor;
+                        mImageFileOperator.Append(InputImage);
+                        mSaveImageTool.Operator = mImageFileOperator;
                         mSaveImageTool.Run();
                     }
                     finally
                     {
-                        mImageFileOpertor.Close();
+                        mImageFileOperator.Close();
                     }
                 }
             }
